@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Mirror : MonoBehaviour
+{
+    public void Mirror_Click()
+    {
+        CameraScenes.CameraSceneMirror(CameraScenes.mainCamera);
+    }
+}

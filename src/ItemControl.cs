@@ -347,7 +347,7 @@ public class ItemControl : MonoBehaviour
         Item4 = DataSaveLoad.LoadItem4();
 
         //ドライバーのオブジェクトの回転スクリプトを無効に
-        ObjectScrewdriver.gameObject.GetComponent<ObjectRotation>().enabled = false;
+        ObjectScrewdriver.gameObject.GetComponent<GameObjectRotator>().enabled = false;
 
         if (DataSaveLoad.LightSwitchClear)
         {

@@ -36,7 +36,7 @@ public class MainDoor : MonoBehaviour
     public static string Code = null;
     public void CodeInput_Click()
     {
-        if (CameraScenes.SceneStatus == CameraScenes.SceneStatus_r.SceneHome)
+        if (CameraScenes.SceneStatus == CameraScenes.SceneStatus_r.Scene1)
         {
             CameraScenes.CameraSceneCodeInput(CameraScenes.mainCamera);
         }

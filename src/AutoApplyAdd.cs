@@ -3,6 +3,11 @@ using UnityEngine.UI;
 
 public class AutoApplyAdd : MonoBehaviour
 {
+    void Start()
+    {
+        CheckForNewObjects();
+    }
+
     void CheckForNewObjects()
     {
         Button[] buttons = FindObjectsOfType<Button>();

@@ -67,7 +67,7 @@ public class ColliderControl : MonoBehaviour
         ColliderRack1DoorLeftAnswer1 = GameObject.Find("Rack1DoorLeftAnswer1").GetComponent<BoxCollider>();
         ColliderRack1DoorLeftAnswer0 = GameObject.Find("Rack1DoorLeftAnswer0").GetComponent<BoxCollider>();
         ColliderRack1DoorLeftAnswer5 = GameObject.Find("Rack1DoorLeftAnswer5").GetComponent<BoxCollider>();
-        ColliderRack1DoorRight = GameObject.Find("Rack1DoorLeft").GetComponent<BoxCollider>();
+        ColliderRack1DoorRight = GameObject.Find("Rack1DoorRight").GetComponent<BoxCollider>();
 
         // TVカメラ
         ColliderTV = GameObject.Find("TV").GetComponent<BoxCollider>();
@@ -389,6 +389,8 @@ public class ColliderControl : MonoBehaviour
     public static void CameraSceneBed_Collider()
     {
         ColliderBed.enabled = false;
+
+        ColliderSharp.enabled = true;
     }
 
     //  ベッドカメラ *********************

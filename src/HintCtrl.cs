@@ -13,6 +13,7 @@ public class HintCtrl : MonoBehaviour
     ItemControl.HintDialog.SetActive(true);
   }
   public void OKButton_Click(){
+    HintDisplay();
   }
   public void CancelButton_Click(){
     ItemControl.HintDialog.SetActive(false);

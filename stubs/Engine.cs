@@ -52,7 +52,11 @@ namespace UnityEngine
             {
                 return;
             }
-            (value ? Runtime.shown : Runtime.hidden).Add(name);
+            // Listed once per net change: showing a hidden-listed object takes it off that list.
+            if (!(value ? Runtime.hidden : Runtime.shown).Remove(name))
+            {
+                (value ? Runtime.shown : Runtime.hidden).Add(name);
+            }
             if (value)
             {
                 foreach (var c in GetComponentsInChildren<Component>())
@@ -79,6 +83,7 @@ namespace UnityEngine
         }
 
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
+        public T[] GetComponents<T>() => components.OfType<T>().ToArray();
 
         public T GetComponentInChildren<T>() => GetComponentsInChildren<T>().FirstOrDefault();
 

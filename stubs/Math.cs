@@ -69,7 +69,8 @@ namespace UnityEngine
 
         static float Degrees(float radians)
         {
-            double d = Math.Round(radians * 180 / Math.PI, 3) % 360;
+            // Rounded so that a turn and its reverse land on the same angle; + 0 makes -0 into 0.
+            double d = Math.Round(radians * 180 / Math.PI, 3) % 360 + 0.0;
             return (float)(d < 0 ? d + 360 : d);
         }
     }

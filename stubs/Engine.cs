@@ -29,6 +29,7 @@ namespace UnityEngine
         public Transform transform { get; }
         public GameObject gameObject => this;
 
+        // Of the component types, RectTransform alone is taken: it becomes the transform.
         public GameObject(string name, params Type[] components)
         {
             this.name = name;

@@ -191,17 +191,17 @@ namespace UnityEngine
     // Kept in playerprefs.txt in the working directory, a key=value a line.
     public static class PlayerPrefs
     {
-        const string File_ = "playerprefs.txt";
+        const string FileName = "playerprefs.txt";
         static Dictionary<string, int> values;
 
-        static Dictionary<string, int> Values => values ??= File.Exists(File_)
-            ? File.ReadAllLines(File_).Select(l => l.Split('=')).ToDictionary(p => p[0], p => int.Parse(p[1]))
+        static Dictionary<string, int> Values => values ??= File.Exists(FileName)
+            ? File.ReadAllLines(FileName).Select(l => l.Split('=')).ToDictionary(p => p[0], p => int.Parse(p[1]))
             : new Dictionary<string, int>();
 
         public static void SetInt(string key, int value) => Values[key] = value;
         public static int GetInt(string key, int defaultValue) => Values.TryGetValue(key, out int v) ? v : defaultValue;
         public static void DeleteAll() => Values.Clear();
-        public static void Save() => File.WriteAllLines(File_, Values.Select(p => p.Key + "=" + p.Value));
+        public static void Save() => File.WriteAllLines(FileName, Values.Select(p => p.Key + "=" + p.Value));
     }
 }
 

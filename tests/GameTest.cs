@@ -66,6 +66,14 @@ public abstract class GameTest
 
     protected static void View(CameraScenes.SceneStatus_r view) => Assert.Equal(view, CameraScenes.SceneStatus);
 
+    // The clips that these taps play.
+    protected static string SoundsOf(params string[] names)
+    {
+        Sounds();
+        Tap(names);
+        return Sounds();
+    }
+
     // The clips played since the last call.
     protected static string Sounds()
     {

@@ -124,12 +124,10 @@ public class JobTests : GameTest
         Assert.False(Shown("ItemGetDialog"));
         Tap("Screwdriver");
         Assert.True(Shown("ItemGetDialog"));
-        Sounds();
-        Tap("ItemGetDialog/OKButton");
+        Assert.Equal("GetItemSE", SoundsOf("ItemGetDialog/OKButton"));
         Assert.Equal(ItemControl.ItemName_r.Screwdriver, ItemControl.Item1);
         Assert.Equal("Screwdriver", Look("Item1").GetComponent<Image>().sprite.name);
         Assert.Equal((int)ItemControl.ItemName_r.Screwdriver, PlayerPrefs.GetInt("item1", 0));
-        Assert.Equal("GetItemSE", Sounds());
         Tap("MainTable", "Vase", "ItemGetDialog/CancelButton");
         Assert.Equal(ItemControl.ItemName_r.None, ItemControl.Item2);
         Tap("LightSwitchItem", "ItemGetDialog/OKButton");
@@ -170,13 +168,10 @@ public class JobTests : GameTest
         Assert.EndsWith("ButtonSE KeyUnlockSE", Sounds());
         Assert.Equal("1 0 5", string.Join(" ", Text("Rack1DoorLeftAnswer1/Wheel/Text"), Text("Rack1DoorLeftAnswer0/Wheel/Text"), Text("Rack1DoorLeftAnswer5/Wheel/Text")));
         Tap("BackButton");
-        Sounds();
-        Tap("Rack1DoorLeft", "Rack1DoorRight");
-        Assert.Equal("LockerOpenSE LockerOpenSE", Sounds());
+        Assert.Equal("LockerOpenSE LockerOpenSE", SoundsOf("Rack1DoorLeft", "Rack1DoorRight"));
         Assert.Equal(90f, Angles("Rack1DoorLeft").z);
         Assert.Equal(270f, Angles("Rack1DoorRight").z);
-        Tap("Rack1DoorLeft", "Rack1DoorRight");
-        Assert.Equal("LockerCloseSE LockerCloseSE", Sounds());
+        Assert.Equal("LockerCloseSE LockerCloseSE", SoundsOf("Rack1DoorLeft", "Rack1DoorRight"));
         Assert.Equal(0f, Angles("Rack1DoorLeft").z);
         Assert.Equal(180f, Angles("Rack1DoorRight").z);
     }
@@ -195,9 +190,8 @@ public class JobTests : GameTest
         Tap("BackButton", "SafeDoor");
         Assert.Equal(270f, Angles("SafeDoor").y);
         Assert.EndsWith("SafeDoorOpenSE", Sounds());
-        Tap("SafeDoor");
+        Assert.Equal("LockerCloseSE", SoundsOf("SafeDoor"));
         Assert.Equal(0f, Angles("SafeDoor").y);
-        Assert.Equal("LockerCloseSE", Sounds());
     }
 
     [Fact]
@@ -206,10 +200,8 @@ public class JobTests : GameTest
         Continue("LightSwitchClear");
         Tap("TVDesk", "TV");
         Image screen = Look("Screen").GetComponent<Image>();
-        Sounds();
-        Tap("TV");
+        Assert.Equal("TVONSE", SoundsOf("TV"));
         Assert.Equal(Color.white, screen.color);
-        Assert.Equal("TVONSE", Sounds());
         Assert.False(Shown("MainDoorNumber_2"));
         Tap("TV");
         Assert.Equal(Color.black, screen.color);
@@ -302,10 +294,8 @@ public class JobTests : GameTest
         Assert.False(Shown("VaseWaterDialog"));
         Tap("Item1", "Sink");
         Assert.True(Shown("VaseWaterDialog"));
-        Sounds();
-        Tap("VaseWaterDialog/OKButton");
+        Assert.Equal("VaseWaterSE", SoundsOf("VaseWaterDialog/OKButton"));
         Assert.True(DataSaveLoad.VaseWaterClear);
-        Assert.Equal("VaseWaterSE", Sounds());
         Tap("Sink");
         Assert.False(Shown("VaseWaterDialog"));
         Tap("Item1");
@@ -336,10 +326,8 @@ public class JobTests : GameTest
     {
         NewGame();
         Tap("CodeInput", "Clear", "3", "5", "4", "6");
-        Sounds();
-        Tap("Enter");
+        Assert.Equal("MainDoorLockerOpenSE", SoundsOf("Enter"));
         Assert.True(DataSaveLoad.MainDoorClear);
-        Assert.Equal("MainDoorLockerOpenSE", Sounds());
     }
 
     [Fact]

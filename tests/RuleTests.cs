@@ -95,9 +95,7 @@ public class RuleTests : GameTest
     {
         NewGame();
         Tap("CodeInput", "Clear", "3", "5", "4");
-        Sounds();
-        Tap("Enter");
-        Assert.Equal("MainDoorLockerErrorSE", Sounds());
+        Assert.Equal("MainDoorLockerErrorSE", SoundsOf("Enter"));
         Tap("6", "Enter");
         Assert.False(DataSaveLoad.MainDoorClear);
         Tap("3", "5", "9", "Clear", "3", "5", "4", "6", "Enter");
@@ -194,25 +192,17 @@ public class RuleTests : GameTest
     {
         NewGame();
         Tap("Rack1");
-        Sounds();
-        Tap("Rack1DoorLeft");
-        Assert.Equal("NotOpenSE", Sounds());
+        Assert.Equal("NotOpenSE", SoundsOf("Rack1DoorLeft"));
         Assert.Equal(0f, Angles("Rack1DoorLeft").z);
         BackToWall();
         Tap("Safe");
-        Sounds();
-        Tap("SafeDoor");
-        Assert.Equal("SafeDoorNotOpenSE", Sounds());
+        Assert.Equal("SafeDoorNotOpenSE", SoundsOf("SafeDoor"));
         Assert.Equal(0f, Angles("SafeDoor").y);
         BackToWall();
         Tap("TVDesk", "TVDeskDoorLeft");
-        Sounds();
-        Tap("TVDeskDoorLeft");
-        Assert.Equal("NotOpenSE", Sounds());
+        Assert.Equal("NotOpenSE", SoundsOf("TVDeskDoorLeft"));
         Tap("BackButton", "TVDeskDoorRight");
-        Sounds();
-        Tap("TVDeskDoorRight");
-        Assert.Equal("NotOpenSE", Sounds());
+        Assert.Equal("NotOpenSE", SoundsOf("TVDeskDoorRight"));
         Assert.Equal(0f, Angles("TVDeskDoorRight").z);
         BackToWall();
         Tap("MainDoor");

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class AutoApplyAdd : MonoBehaviour
 {
-    void Start()
+    void Awake()
     {
         CheckForNewObjects();
     }

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class AutoStyleAdd : MonoBehaviour
 {
-    void Start()
+    void Awake()
     {
         CheckForNewObjects();
     }

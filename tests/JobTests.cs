@@ -456,6 +456,8 @@ public class JobTests : GameTest
         GameObject button = Look("RightButton");
         Assert.Equal(2, button.GetComponent<ApplyStyle>().category);
         Assert.Same(button.GetComponent<Image>(), button.GetComponent<ButtonStyle>().buttonImage);
+        Assert.Equal(2, Look("MainCanvas/BackButton").GetComponent<ApplyStyle>().category);
+        Assert.NotNull(Look("MainCanvas/BackButton").GetComponent<ButtonStyle>());
         Assert.Equal(1, Look("InputInvalidImage").GetComponent<ApplyStyle>().category);
         Assert.NotNull(Look("InputInvalidImage").GetComponent<ImageStyle>());
         Assert.Equal(1, Look("ToDoPanel").GetComponent<ApplyStyle>().category);

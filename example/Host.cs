@@ -86,9 +86,9 @@ public static class Host
             return null;
         }
         var parts = new List<string> { $"{g.name} active={g.activeSelf} position={g.transform.position} angles={g.transform.localEulerAngles}" };
-        foreach (Component c in g.GetComponents<Component>().Where(c => !(c is Transform)))
+        foreach (Component c in g.GetComponents<Component>().Where(c => !(c is Transform) || c is RectTransform))
         {
-            var values = c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance).Select(f => $"{f.Name}={f.GetValue(c)}");
+            var values = c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => f.DeclaringType != typeof(Transform)).Select(f => FormattableString.Invariant($"{f.Name}={f.GetValue(c)}"));
             parts.Add($"{c.GetType().Name}({string.Join(" ", values)})");
         }
         return string.Join(" ", parts);

@@ -1,13 +1,18 @@
 // The start: loads TitleScene, then reads one command a line (tap NAME, drag NAME DX, wait SECONDS,
-// look NAME, quit) and prints a status line after each. Arguments WIDTH HEIGHT set the screen.
+// look NAME, quit) and prints a status line after each. Arguments WIDTH HEIGHT set the screen,
+// and X Y W H after them its safe area.
 using System;
 using System.Globalization;
 using UnityEngine;
 
-if (args.Length == 2)
+if (args.Length >= 2)
 {
     Screen.width = int.Parse(args[0]);
     Screen.height = int.Parse(args[1]);
+}
+if (args.Length == 6)
+{
+    Screen.safeArea = new Rect(int.Parse(args[2]), int.Parse(args[3]), int.Parse(args[4]), int.Parse(args[5]));
 }
 Host.Start();
 Console.WriteLine(Host.Status());

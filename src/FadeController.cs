@@ -28,7 +28,7 @@ public class FadeController : MonoBehaviour
   {
     if(isFadeIn){
       StartCoroutine(DelayControl.DelayMethod(1, () =>{
-        StartFadeIn();
+        if(isFadeIn) StartFadeIn();
       }));
     }
     if(isFadeOut){

@@ -19,7 +19,7 @@ public class GameObjectRotator : MonoBehaviour
   // Start is called before the first frame update
   void Start()
   {
-  _target = gameObject;
+  if ( _target == null ) _target = gameObject;
   _rotating = false;
   Enabled = true;
   }

@@ -50,7 +50,7 @@ public class Rack1 : MonoBehaviour
                     case "Rack1DoorLeft":
                         // Left door: when its z angle is within a degree of 0 it turns +90 and
                         // picks the open sound, otherwise it turns -90 and picks the close sound.
-                        if (gameObject.transform.GetChild(0).localEulerAngles.z <= 1.0f)
+                        if (gameObject.transform.GetChild(0).localEulerAngles.z <= 1.0f || gameObject.transform.GetChild(0).localEulerAngles.z >= 359.0f)
                         {
                             if (transform.GetChild(0).transform.localEulerAngles.z >= -1.0f)
                             {

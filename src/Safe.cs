@@ -35,7 +35,7 @@ public class Safe : MonoBehaviour
             {
                 // With its y angle near 0, the door swings -90 to open. At any other angle it
                 // swings +90 to close.
-                if (transform.GetChild(1).localEulerAngles.y <= 1.0f)
+                if (transform.GetChild(1).localEulerAngles.y <= 1.0f || transform.GetChild(1).localEulerAngles.y >= 359.0f)
                 {
                     transform.GetChild(1).Rotate(0f, -90f, 0f);
                     AudioControl.audioSource.clip = AudioControl.SafeDoorOpenSE;

@@ -106,9 +106,9 @@ public class TVDesk : MonoBehaviour
 		{
 			if (DataSaveLoad.TVDeskLeftDoorClear)
 			{
-				// The door counts as closed when its z angle is exactly 0, so a tap turns it to 90
-				// and the next tap turns it back to 0.
-				if (this.transform.localEulerAngles.z == 0f)
+				// The door counts as closed when its z angle is within a degree of 0 or 360, so a tap
+				// turns it to 90 and the next tap turns it back to 0.
+				if (this.transform.localEulerAngles.z <= 1.0f || this.transform.localEulerAngles.z >= 359.0f)
 				{
 					this.transform.Rotate(0f, 0f, 90f);
 
@@ -141,7 +141,7 @@ public class TVDesk : MonoBehaviour
 			if (DataSaveLoad.TVDeskRightDoorClear)
 			{
 				// This door swings the other way from the left door: -90 to open and +90 to close.
-				if (this.transform.localEulerAngles.z == 0f)
+				if (this.transform.localEulerAngles.z <= 1.0f || this.transform.localEulerAngles.z >= 359.0f)
 				{
 					this.transform.Rotate(0f, 0f, -90f);
 

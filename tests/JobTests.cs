@@ -68,6 +68,8 @@ public class JobTests : GameTest
         Assert.True(Look("FadeInImage").GetComponent<Image>().enabled);
         Host.Wait(4);
         Assert.False(Look("FadeInImage").GetComponent<Image>().enabled);
+        // Steps that were still waiting when the fade ended leave the alpha where it stopped.
+        Assert.True(Look("FadeInImage").GetComponent<Image>().color.a > -0.03f);
     }
 
     [Fact]
